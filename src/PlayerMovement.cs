@@ -20,7 +20,7 @@ public class PlayerMovement : MonoBehaviour {
 		if(Running){
 			if(Input.GetKey(KeyCode.LeftArrow) || Input.GetKey(KeyCode.A)){
 				//comprobamos los márgenes izquierdos
-				if(!(transform.position.x+moveSpeed*Time.deltaTime<lockXLeft))
+				if(!(transform.position.x-moveSpeed*Time.deltaTime<lockXLeft))
 					transform.Translate(-transform.right*moveSpeed*Time.deltaTime);
 			}else if(Input.GetKey(KeyCode.RightArrow) || Input.GetKey(KeyCode.D)){
 				//comprobamos los márgenes derechos
